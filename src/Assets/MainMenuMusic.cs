@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MainMenuMusic : MonoBehaviour{
+	
+	
+	
+	public MainMenuMusic(){
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void MainMenuMusicOn(){
+		
+		
+		this.audio.Play();
+	}
+	
+	
+	public virtual void MainMenuMusicOff(){
+		
+		
+		this.audio.Stop();
+		
+	}
+	
+	
+	
+	
+	
+}

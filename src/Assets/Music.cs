@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Music : MonoBehaviour{
+	
+	
+	
+	
+	
+	
+	public Music(){
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void StopMusic(){
+		
+		AudioListener.volume=0;
+	}
+	
+	
+	
+	
+	public virtual void PlayMusic(){
+		
+		AudioListener.volume=1;
+	}
+	
+	
+	
+}

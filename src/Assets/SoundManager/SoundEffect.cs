@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[RequireComponent (typeof(AudioSource))]
+public class ResultSoundPlayer : MonoBehaviour
+{
+	public AudioClip audioVictory;
+	public AudioClip audioDefeat;
+	public float volumeVictory;
+	public float volumeDefeat;
+	
+	public ResultSoundPlayer(){
+		this.volumeVictory=2;
+		this.volumeDefeat=2;
+	}
+
+	public virtual void playSoundOfVictory(bool isVictory){
+		if (audio.isPlaying) {
+			audio.Stop ();
+		}	
+		audio.clip= (isVictory!=false) ? this.audioVictory : this.audioDefeat ;
+		audio.volume= (isVictory!=false) ? this.volumeVictory : this.volumeDefeat ;
+		audio.Play ();
+	}
+
+	public virtual void resetGame(){
+		if (audio.isPlaying) {
+			audio.Stop ();
+		}
+	}
+	
+	
+	
+}

@@ -1,0 +1,82 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StartGame : MonoBehaviour
+{
+	
+	
+	
+	
+	public GameObject cam;
+	
+	public GameObject menucam;
+	
+	public whiteball whiteBall;
+
+	
+	public GameObject cue;
+	
+	
+	public whiteball cueadust1;
+	
+	
+	
+	
+	
+	public StartGame(){
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void Start()
+{
+	
+
+	
+
+		whiteBall= ((whiteball)GameObject.Find("white").GetComponent(typeof(whiteball)));
+		
+		
+	
+		((MouseOrbit)cam.GetComponent(typeof(MouseOrbit))).enabled=true;
+		
+
+
+		StartCoroutine_Auto (whiteBall.Restart ());
+	
+		
+
+		
+		
+
+}
+	
+	
+	
+	
+	
+	
+	public virtual void Update(){
+		
+		
+		
+		
+		
+	}
+
+}

@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class buttons : MonoBehaviour
+{
+	
+	
+	
+	
+	
+	public buttons(){
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void Start(){
+		
+		
+	}
+	
+	
+
+	public virtual void Update(){
+		
+		
+	}
+	
+	
+	
+}

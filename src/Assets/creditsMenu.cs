@@ -1,0 +1,66 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class credits1 : MonoBehaviour
+{
+	
+	
+	
+	
+	public GUITexture credit;
+	
+	
+	public credits1(){
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void Start()
+{
+	
+	
+	
+	GameObject.Find("MainMenuMusic").SendMessage("MainMenuMusicOn");
+}
+	
+	
+	
+	public virtual void Update(){
+		
+		
+		
+		
+		if(Input.GetKeyUp(KeyCode.Escape)){
+			
+			
+			
+			Application.LoadLevel("MainMenu");
+			
+			
+			
+			
+		}
+		
+		
+	}
+	
+	
+	
+	
+	
+	
+	
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class creditsButton : MonoBehaviour
+{
+	
+	
+	
+	
+	
+	
+	public GameObject menucam;
+	
+	
+	
+	
+	
+	public creditsButton(){
+		
+		
+		
+		
+		
+		
+	}
+	
+	
+	public virtual void OnMouseDown(){
+		
+		
+		
+		menucam.SendMessage("Credits");
+		
+	}
+	
+	
+	public virtual void Update(){
+		
+		
+		
+	}
+	
+	
+}
