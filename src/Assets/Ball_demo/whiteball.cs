@@ -90,7 +90,7 @@ public class whiteball : MonoBehaviour {
 		iscollided = false;
 		Debug.Log("Awake  :");
 	    }
-	    void FixedUpdateShoot() {
+	    public void FixedUpdateShoot() {
 		otherBalls.istriger = false;
 		Debug.Log("\tchangeplayer.istriger="+otherBalls.istriger);
 		menubtns.shootdeactive = false;
@@ -115,7 +115,7 @@ public class whiteball : MonoBehaviour {
 		maxy = 0;	
 		resetTurn = true;
 	    }
-		void ShootBtnDownWhiteBall(){
+		public void ShootBtnDownWhiteBall(){
 		iscollided = false;
 		if(enable == true && cuestr > 0)			{
 			otherBalls.istriger = false;
@@ -368,7 +368,7 @@ public class whiteball : MonoBehaviour {
 		rigidbody.AddForce(new Vector3(0,-100,0));
 	}
     	
-	IEnumerator CamZOom() {
+	public IEnumerator CamZOom() {
         float ntime, otime;
         ntime = Time.realtimeSinceStartup;
 		float a = 70;
@@ -486,7 +486,7 @@ public class whiteball : MonoBehaviour {
 	        enable = true;
     }
 
-    IEnumerator Restart() {
+    public IEnumerator Restart() {
 			otherBalls.first_time_ball_inpocket=false;
 			solid.active=false;
 			strip.active=false;
@@ -531,7 +531,7 @@ public class whiteball : MonoBehaviour {
 			cue.renderer.enabled = true;
 		    	cuehelp.renderer.enabled = true;
     }
-	void Force () {
+	public void Force () {
 		if(cuestr < 2000) {
 		strpos-=0.02f;
 			cuestr += 100;
@@ -544,7 +544,7 @@ public class whiteball : MonoBehaviour {
         Application.platform == RuntimePlatform.Android);
 	}
 
-	void GameOverShow() {
+	public void GameOverShow() {
 		Time.timeScale = 0;
 		gameover_guiwindow.SetActiveRecursively(true);
 		Invoke("adscall",.3f);
