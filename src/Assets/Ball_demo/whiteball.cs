@@ -139,6 +139,34 @@ public class whiteball : MonoBehaviour {
 		}
     	}
 		void FixedUpdate () {
+		if(Input.touchCount > 0 && Input.touches[0].phase == TouchPhase.Ended)
+			touchondevice = false;
+		if(resetTurn && rigidbody.IsSleeping())
+		{
+			timerShooting -= Time.deltaTime;
+			if(timerShooting <= 0)
+			{
+				if(!Button_Click_Listener.is_Oneplayer)
+				{
+					if(!correctBall || wrongBall || foulDone || !iscollided)
+						is_firstplayer = !is_firstplayer;
+					player1.active = is_firstplayer;
+					player2.active = !is_firstplayer;
+					if(otherBalls.first_time_ball_inpocket)
+					{
+						solid.active = is_firstplayer == otherBalls.is_solid;
+						strip.active = !solid.active;
+					}
+				}
+				resetTurn = false;
+				correctBall = false;
+				wrongBall = false;
+				foulDone = false;
+				checkhitballfirst = true;
+				menubtns.shootdeactive = true;
+				Aim();
+			}
+		}
 		}
 
 	void OnCollisionEnter(Collision other)
@@ -386,6 +414,7 @@ public class whiteball : MonoBehaviour {
         }
     }
     IEnumerator WhiteReset() {
+		foulDone = true;
 		if(IsMobile() == false)
 		{
 			audio.PlayOneShot(pocket);
