@@ -11,12 +11,18 @@ public static class Program
 {
 	public static void Main()
 	{
-		Application.levels = new string[] { "MainMenu", "game", "credits" };
-		Application.loader = Levels.Build;
-		Application.LoadLevel("MainMenu");
+		Setup();
 		string line;
 		while (!Application.hasQuit && (line = Console.ReadLine()) != null)
 			Run(line);
+	}
+
+	// Registers the levels as Application's loader and loads MainMenu.
+	public static void Setup()
+	{
+		Application.levels = new string[] { "MainMenu", "game", "credits" };
+		Application.loader = Levels.Build;
+		Application.LoadLevel("MainMenu");
 	}
 
 	// Runs one command. A line it can't read, or an object that isn't there, is said in one line.
