@@ -42,14 +42,18 @@ public static class Program
 				Input.touches = new Touch[] { new Touch { position = new Vector2(float.Parse(w[1]), float.Parse(w[2])), phase = Enum.Parse<TouchPhase>(w[3]) } };
 				break;
 			case "platform": Application.platform = Enum.Parse<RuntimePlatform>(rest); break;
-			case "hit":
-				Get(w[1]).SendMessage("OnCollisionEnter", new Collision { gameObject = Get(w[2]) });
-				Get(w[2]).SendMessage("OnCollisionEnter", new Collision { gameObject = Get(w[1]) });
+			case "hit": {
+				GameObject a = Get(w[1]), b = Get(w[2]);
+				a.SendMessage("OnCollisionEnter", new Collision { gameObject = b });
+				b.SendMessage("OnCollisionEnter", new Collision { gameObject = a });
 				break;
-			case "enter":
-				Get(w[1]).SendMessage("OnTriggerEnter", Get(w[2]).collider);
-				Get(w[2]).SendMessage("OnTriggerEnter", Get(w[1]).collider);
+			}
+			case "enter": {
+				GameObject a = Get(w[1]), b = Get(w[2]);
+				a.SendMessage("OnTriggerEnter", b.collider);
+				b.SendMessage("OnTriggerEnter", a.collider);
 				break;
+			}
 			case "rest":
 				foreach (GameObject o in Levels.made)
 					if (o.rigidbody)

@@ -206,6 +206,12 @@ namespace UnityEngine
 			invokes.Clear();
 			Application.loadedLevel = index;
 			Application.loader(name);
+			Wake();
+		}
+
+		// Awake, once, for the scripts on active objects that haven't had it.
+		static void Wake()
+		{
 			Each(b => !b.awoken, b => b.awoken = true, "Awake");
 		}
 
@@ -252,7 +258,7 @@ namespace UnityEngine
 			frameCount++;
 			Time.now += Time.deltaTime;
 			Time.realtimeSinceStartup += 0.02f;
-			Each(b => !b.awoken, b => b.awoken = true, "Awake");
+			Wake();
 			Each(b => b.enabled && !b.started, b => b.started = true, "Start");
 			if (Time.timeScale > 0)
 				Each("FixedUpdate");
