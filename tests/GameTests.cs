@@ -124,6 +124,10 @@ public class GameTests : Play
 		Do("send Button_Click_Listener ButtonPause");
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Shown("onpause_guiwindow"));
+		Do("send Button_Click_Listener ButtonPause", "frames 10", "send Button_Click_Listener ButtonResume", "frames 50");
+		Assert.Equal(1, Time.timeScale);
+		Do("send Button_Click_Listener ButtonPause");
+		Assert.True(Shown("onpause_guiwindow"));
 	}
 
 	[Theory]

@@ -156,6 +156,7 @@ public class Button_Click_Listener : MonoBehaviour{
 			if(ispause)
 			{
 				Time.timeScale = 1;
+				this.CancelInvoke("timestops");
 				this.onpause_guiwindow.active=false;
 				ispause=false;
 			}
@@ -186,8 +187,9 @@ public class Button_Click_Listener : MonoBehaviour{
 
 
 		Time.timeScale = 1;
+		this.CancelInvoke("timestops");
 		this.onpause_guiwindow.active=false;
-		
+		ispause=false;
 		
 		
 		

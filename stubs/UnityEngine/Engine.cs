@@ -147,6 +147,11 @@ namespace UnityEngine
 			PlayerLoop.invokes.Add(new PlayerLoop.Routine { owner = this, method = methodName, until = Time.now + time });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			PlayerLoop.invokes.RemoveAll(r => r.owner == this && r.method == methodName);
+		}
+
 		// As Unity does, an exception in a script is logged and the frame goes on.
 		internal void Message(string methodName, object value = null)
 		{
