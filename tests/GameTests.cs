@@ -90,6 +90,7 @@ public class GameTests : Play
 		Assert.False(Shown("player1win"));
 		Assert.True(Shown("gameover_guiwindow"));
 		Assert.Equal(0, Time.timeScale);
+		Assert.Contains("ad asked for", log.ToString());
 	}
 
 	[Theory]

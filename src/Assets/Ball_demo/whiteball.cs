@@ -576,7 +576,7 @@ public class whiteball : MonoBehaviour {
 	public void GameOverShow() {
 		Time.timeScale = 0;
 		gameover_guiwindow.SetActiveRecursively(true);
-		Invoke("adscall",.3f);
+		adscall();
 		}
 	void adscall()
 	{
