@@ -111,6 +111,9 @@ public class GameTests : Play
 	{
 		Do("send Button_Click_Listener ButtonPractice", "frames 1", "send Button_Click_Listener ButtonCamtop", "frames 100");
 		Assert.True(Camera.main.fieldOfView > 89.9f);
+		Camera.main.fieldOfView = 60;
+		Do("frames 1");
+		Assert.Equal(60, Camera.main.fieldOfView);
 	}
 
 	[Fact]

@@ -402,7 +402,7 @@ public class whiteball : MonoBehaviour {
 		float a = 70;
 		float b = 0.9f;	
 		float t = 0;
-        while (a < 90) {
+        while (a < 89.99f) {
            otime = ntime;
            ntime = Time.realtimeSinceStartup;
 				t = (ntime - otime) * 5;
