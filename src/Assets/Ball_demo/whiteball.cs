@@ -105,6 +105,8 @@ public class whiteball : MonoBehaviour {
 		cueballhide = true;
 	        cuex = cuehelp.transform.localPosition.x;
 	        cuey = cuehelp.transform.localPosition.y;
+		camx = cam.forward.x;
+		camz = cam.forward.z;
 		Button_Click_Listener.isZoom = true;
 		StartCoroutine(CamZOom());
 	        rigidbody.AddForceAtPosition (cuehelp.transform.right * cuestr, transform.position + new Vector3(cuex * camz, cuey * 1.5f, -cuex * camx));
