@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public class otherBalls : MonoBehaviour
@@ -67,15 +64,15 @@ public class otherBalls : MonoBehaviour
             if (!istriger)
                 istriger = true;
             audio.PlayOneShot(pocket);
-            GameObject.Find(RuntimeServices.op_Addition(gameObject.name, "_icon")).animation.Play();
+            GameObject.Find(gameObject.name + "_icon").animation.Play();
             if (!Button_Click_Listener.is_Oneplayer)
                 if (!first_time_ball_inpocket)
                 {
                     first_time_ball_inpocket = true;
-                    Debug.Log(RuntimeServices.op_Addition("first_time_ball_inpocket", first_time_ball_inpocket));
+                    Debug.Log("first_time_ball_inpocket" + first_time_ball_inpocket);
                     if (ball.is_firstplayer)
                     {
-                        Debug.Log(RuntimeServices.op_Addition("first_time is_firstplayer=", ball.is_firstplayer));
+                        Debug.Log("first_time is_firstplayer=" + ball.is_firstplayer);
                         if (collider.tag == "ball_solid")
                         {
                             if (!whiteball.isgoodshootsound && !whiteball.isfoulsound)
@@ -87,8 +84,8 @@ public class otherBalls : MonoBehaviour
                             is_solid = true;
                             counter1 += 1;
                             ball.correctBall = true;
-                            Debug.Log(RuntimeServices.op_Addition("ball_solid", collider.name));
-                            Debug.Log(RuntimeServices.op_Addition(" OnTriggerEnter is_solid", is_solid));
+                            Debug.Log("ball_solid" + collider.name);
+                            Debug.Log(" OnTriggerEnter is_solid" + is_solid);
                         }
                         else
                             if (collider.tag == "ball_strip")
@@ -102,13 +99,13 @@ public class otherBalls : MonoBehaviour
                                 is_solid = false;
                                 counter1 += 1;
                                 ball.correctBall = true;
-                                Debug.Log(RuntimeServices.op_Addition("ball_strip", collider.name));
-                                Debug.Log(RuntimeServices.op_Addition("OnTriggerEnter is_solid", is_solid));
+                                Debug.Log("ball_strip" + collider.name);
+                                Debug.Log("OnTriggerEnter is_solid" + is_solid);
                             }
                             else
                                 if (collider.tag == "8ball")
                                 {
-                                    Debug.Log(RuntimeServices.op_Addition("ball_solid", collider.name));
+                                    Debug.Log("ball_solid" + collider.name);
                                     Debug.Log("player 2 win the game");
                                     player2win.active = true;
                                     yield return new WaitForSeconds(3);
@@ -118,7 +115,7 @@ public class otherBalls : MonoBehaviour
                     }
                     else
                     {
-                        Debug.Log(RuntimeServices.op_Addition("first_time is_firstplayer=", ball.is_firstplayer));
+                        Debug.Log("first_time is_firstplayer=" + ball.is_firstplayer);
                         if (collider.tag == "ball_solid")
                         {
                             if (!whiteball.isgoodshootsound && !whiteball.isfoulsound)
@@ -130,8 +127,8 @@ public class otherBalls : MonoBehaviour
                             is_solid = false;
                             counter2 += 1;
                             ball.correctBall = true;
-                            Debug.Log(RuntimeServices.op_Addition("ball_solid", collider.name));
-                            Debug.Log(RuntimeServices.op_Addition("OnTriggerEnter is_solid", is_solid));
+                            Debug.Log("ball_solid" + collider.name);
+                            Debug.Log("OnTriggerEnter is_solid" + is_solid);
                         }
                         else
                             if (collider.tag == "ball_strip")
@@ -145,14 +142,14 @@ public class otherBalls : MonoBehaviour
                                 is_solid = true;
                                 counter2 += 1;
                                 ball.correctBall = true;
-                                Debug.Log(RuntimeServices.op_Addition("ball_strip", collider.name));
-                                Debug.Log(RuntimeServices.op_Addition("OnTriggerEnter is_solid", is_solid));
+                                Debug.Log("ball_strip" + collider.name);
+                                Debug.Log("OnTriggerEnter is_solid" + is_solid);
                             }
                             else
                                 if (collider.tag == "8ball")
                                 {
                                     Debug.Log("player 1 win the game");
-                                    Debug.Log(RuntimeServices.op_Addition("ball_solid", collider.name));
+                                    Debug.Log("ball_solid" + collider.name);
                                     player1win.active = true;
                                     yield return new WaitForSeconds(3);
                                     player1win.active = false;
@@ -162,10 +159,10 @@ public class otherBalls : MonoBehaviour
                 }
                 else
                 {
-                    Debug.Log(RuntimeServices.op_Addition("next time is_firstplayer=", ball.is_firstplayer));
+                    Debug.Log("next time is_firstplayer=" + ball.is_firstplayer);
                     if (ball.is_firstplayer)
                     {
-                        Debug.Log(RuntimeServices.op_Addition("OnTriggerEnter is_solid", is_solid));
+                        Debug.Log("OnTriggerEnter is_solid" + is_solid);
                         if (is_solid)
                         {
                             if (collider.tag == "ball_solid")
@@ -178,13 +175,13 @@ public class otherBalls : MonoBehaviour
                                 }
                                 counter1 += 1;
                                 ball.correctBall = true;
-                                Debug.Log(RuntimeServices.op_Addition("player 1 counter = ", counter1));
+                                Debug.Log("player 1 counter = " + counter1);
                             }
                             else
                                 if (collider.tag == "ball_strip")
                                 {
                                     counter2 += 1;
-                                    Debug.Log(RuntimeServices.op_Addition("player 2 counter = ", counter2));
+                                    Debug.Log("player 2 counter = " + counter2);
                                     Debug.Log("player 1 Foul");
                                     if (!whiteball.isgoodshootsound && !whiteball.isfoulsound)
                                     {
@@ -224,7 +221,7 @@ public class otherBalls : MonoBehaviour
                                     whiteball.isgoodshootsound = true;
                                     whiteball.isfoulsound = true;
                                 }
-                                Debug.Log(RuntimeServices.op_Addition("player 2 counter = ", counter2));
+                                Debug.Log("player 2 counter = " + counter2);
                                 ball.wrongBall = true;
                             }
                             else
@@ -238,7 +235,7 @@ public class otherBalls : MonoBehaviour
                                     }
                                     counter1 += 1;
                                     ball.correctBall = true;
-                                    Debug.Log(RuntimeServices.op_Addition("player 1 counter = ", counter1));
+                                    Debug.Log("player 1 counter = " + counter1);
                                 }
                                 else
                                     if (collider.tag == "8ball")
@@ -272,7 +269,7 @@ public class otherBalls : MonoBehaviour
                                 }
                                 counter2 += 1;
                                 ball.correctBall = true;
-                                Debug.Log(RuntimeServices.op_Addition("player 2 counter = ", counter2));
+                                Debug.Log("player 2 counter = " + counter2);
                             }
                             else
                                 if (collider.tag == "ball_strip")
@@ -317,7 +314,7 @@ public class otherBalls : MonoBehaviour
                                     whiteball.isgoodshootsound = true;
                                     whiteball.isfoulsound = true;
                                 }
-                                Debug.Log(RuntimeServices.op_Addition("player 1 counter", counter1));
+                                Debug.Log("player 1 counter" + counter1);
                                 ball.wrongBall = true;
                             }
                             else
@@ -331,7 +328,7 @@ public class otherBalls : MonoBehaviour
                                     }
                                     counter2 += 1;
                                     ball.correctBall = true;
-                                    Debug.Log(RuntimeServices.op_Addition("player 2 counter", counter2));
+                                    Debug.Log("player 2 counter" + counter2);
                                 }
                                 else
                                     if (collider.tag == "8ball")
