@@ -57,7 +57,7 @@ public class StartGame : MonoBehaviour
 		
 
 
-		StartCoroutine_Auto (whiteBall.Restart ());
+		StartCoroutine (whiteBall.Restart ());
 	
 		
 

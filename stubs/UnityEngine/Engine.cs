@@ -137,11 +137,6 @@ namespace UnityEngine
 			PlayerLoop.Step(r);
 		}
 
-		public void StartCoroutine_Auto(IEnumerator routine)
-		{
-			StartCoroutine(routine);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			PlayerLoop.invokes.Add(new PlayerLoop.Routine { owner = this, method = methodName, until = Time.now + time });
