@@ -26,10 +26,6 @@ public class Button_Click_Listener : MonoBehaviour{
 	
 
 
-	public Button_Click_Listener()
-	{
-		this.quit=true;
-	}
 
 	
 	
@@ -45,7 +41,7 @@ public class Button_Click_Listener : MonoBehaviour{
 
 
 	
-	public bool quit;
+	public bool quit = true;
 	
 	public GameObject quitPanel;
 	

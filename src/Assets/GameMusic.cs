@@ -9,20 +9,6 @@ public class GameMusic : MonoBehaviour{
 	
 	
 	
-	public GameMusic(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void GameMusicOn(){

@@ -8,24 +8,6 @@ public class GameOver : MonoBehaviour
 	public GameObject gameover_guiwindow;
 	
 	
-	public GameOver(){
-
-
-
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

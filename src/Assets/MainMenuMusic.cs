@@ -6,20 +6,6 @@ public class MainMenuMusic : MonoBehaviour{
 	
 	
 	
-	public MainMenuMusic(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void MainMenuMusicOn(){

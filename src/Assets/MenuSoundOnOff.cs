@@ -25,25 +25,7 @@ public class MenuSound1 : MonoBehaviour{
 
 
 	
-	public MenuSound1(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
-	static MenuSound1()
-{
-	
-	
-	
-}
 	
 	public virtual void Start(){
 

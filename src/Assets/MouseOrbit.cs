@@ -9,19 +9,19 @@ public class MouseOrbit : MonoBehaviour
 	public Transform target;
 	
 	
-	public float distance;
+	public float distance = 100;
 	
 	
-	public float xSpeed;
+	public float xSpeed = 250;
 	
 	
-	public float ySpeed;
+	public float ySpeed = 120;
 	
 	
-	public int yMinLimit;
+	public int yMinLimit = -20;
 	
 	
-	public int yMaxLimit;
+	public int yMaxLimit = 80;
 	
 	
 	
@@ -40,50 +40,15 @@ public class MouseOrbit : MonoBehaviour
 	public whiteball cueadust;
 	
 	
-	public int ScreenHeight;
+	public int ScreenHeight = Screen.height;
 	
 	
-	public int ScreenSixthWidth;
+	public int ScreenSixthWidth = Screen.width/6;
 	
 	
 	public GUITexture splash;
 	
 	
-	public MouseOrbit(){
-		
-		
-		
-		
-		this.distance = 100;
-		
-		
-		this.xSpeed = 250;
-		
-		
-		this.ySpeed = 120;
-		
-		
-		this.yMinLimit = -20;
-		
-		
-		this.yMaxLimit = 80;
-		
-		
-		
-		
-		this.ScreenHeight= Screen.height;
-		
-		
-		
-		
-		
-		
-		
-		this.ScreenSixthWidth= (Screen.width/6);
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

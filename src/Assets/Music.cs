@@ -9,20 +9,6 @@ public class Music : MonoBehaviour{
 	
 	
 	
-	public Music(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void StopMusic(){

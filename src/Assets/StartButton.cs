@@ -28,20 +28,6 @@ public class StartButton : MonoBehaviour{
 	public whiteball cueadust1;
 	
 	
-	public StartButton(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	

@@ -24,23 +24,6 @@ public class StartGame : MonoBehaviour
 	
 	
 	
-	public StartGame(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start()

@@ -9,21 +9,6 @@ public class buttons : MonoBehaviour
 	
 	
 	
-	public buttons(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

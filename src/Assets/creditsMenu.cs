@@ -11,21 +11,6 @@ public class credits1 : MonoBehaviour
 	public GUITexture credit;
 	
 	
-	public credits1(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start()

@@ -16,14 +16,6 @@ public class creditsButton : MonoBehaviour
 	
 	
 	
-	public creditsButton(){
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void OnMouseDown(){

@@ -4,26 +4,6 @@ using UnityEngine;
 [Serializable]
 public class PlaceholderBehaviour : MonoBehaviour
 {
-	public PlaceholderBehaviour(){
-
-
-
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

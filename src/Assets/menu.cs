@@ -19,24 +19,6 @@ public class menu : MonoBehaviour
 	public AudioClip animationsound;
 
 	
-	public menu(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

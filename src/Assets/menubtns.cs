@@ -21,24 +21,6 @@ public class menubtns : MonoBehaviour
 	
 	
 	
-	public menubtns(){
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-	}
 	
 	
 	public virtual void Start(){

@@ -7,13 +7,8 @@ public class ResultSoundPlayer : MonoBehaviour
 {
 	public AudioClip audioVictory;
 	public AudioClip audioDefeat;
-	public float volumeVictory;
-	public float volumeDefeat;
-	
-	public ResultSoundPlayer(){
-		this.volumeVictory=2;
-		this.volumeDefeat=2;
-	}
+	public float volumeVictory = 2;
+	public float volumeDefeat = 2;
 
 	public virtual void playSoundOfVictory(bool isVictory){
 		if (audio.isPlaying) {
