@@ -354,8 +354,4 @@ public class otherBalls : MonoBehaviour
             rigidbody.AddForce(new Vector3(0, -100, 0));
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

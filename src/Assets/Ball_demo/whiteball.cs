@@ -584,7 +584,4 @@ public class whiteball : MonoBehaviour {
 	{
 		AdsAPI.Instance.MainMenuAD();
 	}
-
-	void Main () {
-}
 }
