@@ -47,8 +47,7 @@ public class menu : MonoBehaviour
 	
 	
 		Color x= GUI.color;
-		 float a = this.alpha;
-		x.a =a;
+		x.a =this.alpha;
 		 GUI.color =x;
 		
 		

@@ -173,7 +173,6 @@ public class whiteball : MonoBehaviour {
 
 	void OnCollisionEnter(Collision other)
 	{
-	    bool t = true; // checking first collision after pressing shoot
 	    float a = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
 		
 	    if(other.gameObject.tag=="ball_solid" || other.gameObject.tag=="ball_strip" || other.gameObject.tag=="8ball")
@@ -187,7 +186,7 @@ public class whiteball : MonoBehaviour {
 		iscollided=true;
 
 
-		if(!otherBalls.first_time_ball_inpocket && checkhitballfirst==t)
+		if(!otherBalls.first_time_ball_inpocket && checkhitballfirst)
 		{
 			checkhitballfirst=false;
 			  if(is_firstplayer)
@@ -200,7 +199,7 @@ public class whiteball : MonoBehaviour {
 		{
 			if(otherBalls.is_solid)
 			{
-			if(other.gameObject.tag=="ball_solid" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_solid" && checkhitballfirst)
 			{
 			    checkhitballfirst=false;
 
@@ -208,7 +207,7 @@ public class whiteball : MonoBehaviour {
 			    Debug.Log("ball_solid");
 			}
 			
-			if(other.gameObject.tag=="ball_strip" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_strip" && checkhitballfirst)
 			{
 			    Debug.Log("ball_strip");
 				checkhitballfirst=false;
@@ -222,7 +221,7 @@ public class whiteball : MonoBehaviour {
 				StartCoroutine(WhiteReset());
 			}
 			
-			if(other.gameObject.tag=="8ball" && checkhitballfirst==t)
+			if(other.gameObject.tag=="8ball" && checkhitballfirst)
 			{
 			    Debug.Log("8ball");
 				checkhitballfirst=false;
@@ -243,7 +242,7 @@ public class whiteball : MonoBehaviour {
 			else 
 			{
 				
-			if(other.gameObject.tag=="ball_solid" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_solid" && checkhitballfirst)
 			{
 			    checkhitballfirst=false;
 			  	Debug.Log("player 1 Foul" + is_firstplayer);
@@ -257,7 +256,7 @@ public class whiteball : MonoBehaviour {
 				StartCoroutine(WhiteReset());
 			}
 			
-			if(other.gameObject.tag=="ball_strip" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_strip" && checkhitballfirst)
 			{
 			    Debug.Log("ball_strip");
 				checkhitballfirst=false;
@@ -266,7 +265,7 @@ public class whiteball : MonoBehaviour {
 			}
 
 			
-			if(other.gameObject.tag=="8ball" && checkhitballfirst==t)
+			if(other.gameObject.tag=="8ball" && checkhitballfirst)
 			{
 			    Debug.Log("8ball");
 			    checkhitballfirst=false;
@@ -290,14 +289,14 @@ public class whiteball : MonoBehaviour {
 			if(otherBalls.is_solid == false)
 			{
 			
-			if(other.gameObject.tag=="ball_solid" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_solid" && checkhitballfirst)
 			{
 			    checkhitballfirst=false;
 			  Debug.Log("player 2 OK ball" + is_firstplayer);
 			    Debug.Log("ball_solid");
 			}
 			
-			if(other.gameObject.tag=="ball_strip" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_strip" && checkhitballfirst)
 			{
 			    Debug.Log("ball_strip");
 				checkhitballfirst=false;
@@ -311,7 +310,7 @@ public class whiteball : MonoBehaviour {
 				StartCoroutine(WhiteReset());
 			}
 			
-			if(other.gameObject.tag=="8ball" && checkhitballfirst==t)
+			if(other.gameObject.tag=="8ball" && checkhitballfirst)
 			{
 			    Debug.Log("8ball");
 				checkhitballfirst=false;
@@ -333,7 +332,7 @@ public class whiteball : MonoBehaviour {
 			else 
 			{
 			
-			if(other.gameObject.tag=="ball_solid" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_solid" && checkhitballfirst)
 			{
 			    checkhitballfirst=false;
 					if(isgoodshootsound == false  && isfoulsound == false)
@@ -347,7 +346,7 @@ public class whiteball : MonoBehaviour {
 				StartCoroutine(WhiteReset());
 			}
 			
-			if(other.gameObject.tag=="ball_strip" && checkhitballfirst==t)
+			if(other.gameObject.tag=="ball_strip" && checkhitballfirst)
 			{
 			    Debug.Log("ball_strip");
 				checkhitballfirst=false;
@@ -356,7 +355,7 @@ public class whiteball : MonoBehaviour {
 			}
 
 			
-			if(other.gameObject.tag=="8ball" && checkhitballfirst==t)
+			if(other.gameObject.tag=="8ball" && checkhitballfirst)
 			{
 			    Debug.Log("8ball");
 				checkhitballfirst=false;

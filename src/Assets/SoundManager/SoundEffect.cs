@@ -14,8 +14,8 @@ public class ResultSoundPlayer : MonoBehaviour
 		if (audio.isPlaying) {
 			audio.Stop ();
 		}	
-		audio.clip= (isVictory!=false) ? this.audioVictory : this.audioDefeat ;
-		audio.volume= (isVictory!=false) ? this.volumeVictory : this.volumeDefeat ;
+		audio.clip= isVictory ? this.audioVictory : this.audioDefeat ;
+		audio.volume= isVictory ? this.volumeVictory : this.volumeDefeat ;
 		audio.Play ();
 	}
 
