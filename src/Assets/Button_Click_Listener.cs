@@ -209,11 +209,11 @@ public class Button_Click_Listener : MonoBehaviour{
 		
 		if(isZoom){
 			isZoom=false;
-			StartCoroutine	(this.whiteballforce.CamZOom());
+			StartCoroutine	(this.whiteballforce.CamZoom());
 		}
 		else{
 			isZoom= true;
-			StartCoroutine (this.whiteballforce.CamZOom());
+			StartCoroutine (this.whiteballforce.CamZoom());
 			
 		}
 		

@@ -82,7 +82,7 @@ public class MouseOrbit : MonoBehaviour
 		
 		
 		
-		this.BallPositoin();
+		this.BallPosition();
 		
 		
 		
@@ -194,7 +194,7 @@ public class MouseOrbit : MonoBehaviour
 				if(!IsMobile()){
 				
 				
-					this.BallPositoin();
+					this.BallPosition();
 				
 				}
 				
@@ -281,7 +281,7 @@ public class MouseOrbit : MonoBehaviour
 	
 	
 	
-	public virtual void BallPositoin(){
+	public virtual void BallPosition(){
 		
 		
 		this.x = (this.x + (Input.GetAxis("Mouse X") * this.xSpeed * 0.02f));

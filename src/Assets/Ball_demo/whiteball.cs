@@ -108,7 +108,7 @@ public class whiteball : MonoBehaviour {
 		camx = cam.forward.x;
 		camz = cam.forward.z;
 		Button_Click_Listener.isZoom = true;
-		StartCoroutine(CamZOom());
+		StartCoroutine(CamZoom());
 	        rigidbody.AddForceAtPosition (cuehelp.transform.right * cuestr, transform.position + new Vector3(cuex * camz, cuey * 1.5f, -cuex * camx));
 	        cuestr = 0;
 		strpos = 0.4f;
@@ -131,7 +131,7 @@ public class whiteball : MonoBehaviour {
 			camx = cam.forward.x;
 			camz = cam.forward.z;
 			Button_Click_Listener.isZoom = true;
-			StartCoroutine(CamZOom());
+			StartCoroutine(CamZoom());
 			rigidbody.constraints = RigidbodyConstraints.FreezePositionY;
 		        rigidbody.AddForceAtPosition (cuehelp.transform.right * cuestr, transform.position + new Vector3(cuex * camz, cuey * 1.5f, -cuex * camx));
 		        cuestr = 0;
@@ -397,7 +397,7 @@ public class whiteball : MonoBehaviour {
 		rigidbody.AddForce(new Vector3(0,-100,0));
 	}
     	
-	public IEnumerator CamZOom() {
+	public IEnumerator CamZoom() {
         float ntime, otime;
         ntime = Time.realtimeSinceStartup;
 		float a = 70;
@@ -507,7 +507,7 @@ public class whiteball : MonoBehaviour {
 
     void Aim() {
 		if (cueballhide)
-		currentposition.BallPositoin();
+		currentposition.BallPosition();
 	        transform.eulerAngles = new Vector3(0, cam.rotation.y, 0);
 	        cue.renderer.enabled = true;
 	        cuehelp.renderer.enabled = true;
