@@ -46,9 +46,9 @@ public class menu : MonoBehaviour
 		
 	
 	
-		Color x= GUI.color;
-		x.a =this.alpha;
-		 GUI.color =x;
+		Color color= GUI.color;
+		color.a =this.alpha;
+		 GUI.color =color;
 		
 		
 		GUI.depth =(int)drawDepth;

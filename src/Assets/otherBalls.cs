@@ -41,9 +41,9 @@ public class otherBalls : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision other)
     {
-        float m = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
+        float speed = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
         if (other.gameObject.tag == "ball_solid" || other.gameObject.tag == "ball_strip")
-            audio.PlayOneShot(impact, m * 0.01f);
+            audio.PlayOneShot(impact, speed * 0.01f);
     }
 
     public virtual IEnumerator OnTriggerEnter(Collider other)

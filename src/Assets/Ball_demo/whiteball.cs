@@ -173,13 +173,13 @@ public class whiteball : MonoBehaviour {
 
 	void OnCollisionEnter(Collision other)
 	{
-	    float a = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
+	    float speed = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
 		
 	    if(other.gameObject.tag=="ball_solid" || other.gameObject.tag=="ball_strip" || other.gameObject.tag=="8ball")
-		audio.PlayOneShot(impact, a*0.2f);
+		audio.PlayOneShot(impact, speed*0.2f);
 	   
 	    if(other.gameObject.name=="borders")
-		audio.PlayOneShot(border, a*0.2f);
+		audio.PlayOneShot(border, speed*0.2f);
 	    
 		if(!Button_Click_Listener.is_Oneplayer){
 		if(other.gameObject.tag=="ball_solid" || other.gameObject.tag=="ball_strip" || other.gameObject.tag=="8ball") 
@@ -400,17 +400,17 @@ public class whiteball : MonoBehaviour {
 	public IEnumerator CamZoom() {
         float ntime, otime;
         ntime = Time.realtimeSinceStartup;
-		float a = 70;
-		float b = 0.9f;	
+		float fieldOfView = 70;
+		float height = 0.9f;	
 		float t = 0;
-        while (a < 89.99f) {
+        while (fieldOfView < 89.99f) {
            otime = ntime;
            ntime = Time.realtimeSinceStartup;
 				t = (ntime - otime) * 5;
-           a = Mathf.Lerp(a, 90,t);
-						b = Mathf.Lerp(b, 1,t);
-           Camera.main.fieldOfView = a;
-					 Camera.main.rect = new Rect(0,0,1,b);
+           fieldOfView = Mathf.Lerp(fieldOfView, 90,t);
+						height = Mathf.Lerp(height, 1,t);
+           Camera.main.fieldOfView = fieldOfView;
+					 Camera.main.rect = new Rect(0,0,1,height);
             yield return null;
         }
     }
