@@ -28,7 +28,7 @@ public static class Levels
 		Make("menucam", typeof(Camera), typeof(menu), typeof(AudioSource), typeof(Animation)).tag = "MainCamera";
 		Make("white", typeof(Rigidbody));
 		Make("MainMenuMusic", typeof(MainMenuMusic), typeof(AudioSource));
-		Make("MenuSound1", typeof(MenuSound1), typeof(AudioSource));
+		Make("MenuSoundOnOff", typeof(MenuSoundOnOff), typeof(AudioSource));
 		Make("soundOnBtn");
 		Make("soundOffBtn");
 		Make("Button_Click_Listener", typeof(Button_Click_Listener));
@@ -82,7 +82,7 @@ public static class Levels
 
 	static void Credits()
 	{
-		Make("credits1", typeof(credits1));
+		Make("creditsMenu", typeof(creditsMenu));
 		Make("MainMenuMusic", typeof(MainMenuMusic), typeof(AudioSource));
 	}
 

@@ -23,12 +23,12 @@ public class MenuTests : Play
 		Assert.Equal(1, AudioListener.volume);
 		Assert.True(Shown("soundOnBtn"));
 		Assert.False(Shown("soundOffBtn"));
-		Do("send MenuSound1 MusicOnOff", "load MainMenu", "frames 1");
+		Do("send MenuSoundOnOff MusicOnOff", "load MainMenu", "frames 1");
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal(0, PlayerPrefs.GetInt("sound"));
 		Assert.True(Shown("soundOffBtn"));
 		Assert.False(Shown("soundOnBtn"));
-		Do("send MenuSound1 MusicOnOff");
+		Do("send MenuSoundOnOff MusicOnOff");
 		Assert.Equal(1, AudioListener.volume);
 		Assert.Equal(1, PlayerPrefs.GetInt("sound"));
 		Assert.True(Shown("soundOnBtn"));

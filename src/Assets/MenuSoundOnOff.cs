@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class MenuSound1 : MonoBehaviour{
+public class MenuSoundOnOff : MonoBehaviour{
 	
 	
 	

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class credits1 : MonoBehaviour
+public class creditsMenu : MonoBehaviour
 {
 	
 	
