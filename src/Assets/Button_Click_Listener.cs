@@ -151,10 +151,7 @@ public class Button_Click_Listener : MonoBehaviour{
 
 			if(ispause)
 			{
-				Time.timeScale = 1;
-				this.CancelInvoke("timestops");
-				this.onpause_guiwindow.active=false;
-				ispause=false;
+				this.ButtonResume();
 			}
 			else{
 				ispause=true;
